@@ -67,6 +67,12 @@ namespace ConvoyLib
             return (int)index;
         }
 
+        /// <summary>A value's length in bytes: a byte array's own, text as Shift-JIS.</summary>
+        static int ByteLen(object v)
+        {
+            return v is byte[] ? ((byte[])v).Length : sjisEnc.GetByteCount(Convert.ToString(v));
+        }
+
         void Add(string name, int dir, int type, long width, object value, short nullInd)
         {
             Bind b = new Bind { Name = name, Dir = dir, Type = type, Width = (int)width };
@@ -103,12 +109,10 @@ namespace ConvoyLib
             return Convert.ToInt32(b.Values[i]);
         }
 
-        /// <summary>The element's length in bytes: a byte array's own, text as Shift-JIS.</summary>
         int IBindCtrl.GetBindValueLenByName(string name, uint index)
         {
             Bind b = Find(name);
-            object v = b.Values[At(b, index)];
-            return v is byte[] ? ((byte[])v).Length : sjisEnc.GetByteCount(Convert.ToString(v));
+            return ByteLen(b.Values[At(b, index)]);
         }
 
         void IBindCtrl.AddNumBind(string name, int dir, int value, short nullInd)
@@ -154,7 +158,7 @@ namespace ConvoyLib
             int i = At(b, index);
             b.Values[i] = value;
             b.Nulls[i] = 0;
-            return sjisEnc.GetByteCount(value);
+            return ByteLen(value);
         }
     }
 }

@@ -8,6 +8,8 @@ namespace OCIProgram
     public partial class frmBindArray : Form
     {
         private BindCtrl myBind;
+        /// <summary>Counts MakeGrid calls, so that a fill sees when a nested call has rebuilt the grid.</summary>
+        private int myMakeGridCount;
 
         /// <summary>
         /// This must match frmBindEdit's mapping, because type codes read back from BindCtrl are
@@ -30,6 +32,7 @@ namespace OCIProgram
             string[] atColNames;
             int my_count;
             int my_records;
+            int wMakeGridNo = ++myMakeGridCount;
 
             Application.UseWaitCursor = true;
             grdBindArray.Visible = false;
@@ -77,6 +80,8 @@ namespace OCIProgram
                     wCaption = ((IBindCtrl)myBind).GetBindName(i);
                     newCol[wCount].HeaderText = wCaption;
                     newCol[wCount].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    // Row i is element i of the bind, so rows must not be reordered by a header click.
+                    newCol[wCount].SortMode = DataGridViewColumnSortMode.NotSortable;
                     // The type is looked up by name, so bind names must be unique for each column
                     // to get the right type.
                     eValueTypes[wCount] = (FLDMD)((IBindCtrl)myBind).GetBindValueTypeByName(wCaption);
@@ -92,8 +97,11 @@ namespace OCIProgram
                 for (j = 0; j < my_count; j++)
                 {
                     // This keeps the UI responsive across large grids; events, such as a radio
-                    // change re-entering MakeGrid, can run during the loop.
+                    // change re-entering MakeGrid, can run during the loop. The nested call has then
+                    // rebuilt and filled the grid, so this fill stops.
                     Application.DoEvents();
+                    if (wMakeGridNo != myMakeGridCount)
+                        return;
                     switch (eValueTypes[j])
                     {
                         case FLDMD.CLOBD:
@@ -173,7 +181,8 @@ namespace OCIProgram
                 ((IBindCtrl)myBind).SetNumArrayValueByName(grdBindArray.Columns[e.ColumnIndex].HeaderText, (uint)e.RowIndex,
                     outWord , outNull);
             }
-            else
+            // A CLOB cell holds the "CLOB" marker, not the text, so leaving it unchanged keeps the text.
+            else if (wType != FLDMD.CLOBD || wVal != "CLOB")
             {
                 ((IBindCtrl)myBind).SetStrArrayValueByName(grdBindArray.Columns[e.ColumnIndex].HeaderText, (uint)e.RowIndex, wVal);
             }
@@ -190,6 +199,9 @@ namespace OCIProgram
             string wIn;
             int iRet;
 
+            // A header click comes with a row or column index of -1.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
             wCaption = grdBindArray.Columns[e.ColumnIndex].HeaderText;            
 
             // Only cells holding the "CLOB" marker open the editor; any cell whose text is "CLOB"
@@ -209,6 +221,7 @@ namespace OCIProgram
                     iRet = ((IBindCtrl)myBind).SetStrArrayValueByName(wCaption, (uint)e.RowIndex, frm.sRet);
                     MessageBox.Show("Updated(" + iRet.ToString() +")");
                 }
+                frm.Dispose();
             }
                 
             

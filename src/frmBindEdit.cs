@@ -51,7 +51,15 @@ namespace OCIProgram
                 // In array mode the value field holds the element count and the width field the
                 // element width; blank means 0 for each.
                 FLDMD fldmd = (FLDMD)(cboValueType.SelectedIndex + 1);
-                ((IBindCtrl)myBind).AddArrayBind(txtBindName.Text, (int)fldmd, txtValue.Text == "" ? (uint)0 : uint.Parse(txtValue.Text), txtWidth.Text == "" ? 0 : int.Parse(txtWidth.Text));
+                try
+                {
+                    ((IBindCtrl)myBind).AddArrayBind(txtBindName.Text, (int)fldmd, txtValue.Text == "" ? (uint)0 : uint.Parse(txtValue.Text), txtWidth.Text == "" ? 0 : int.Parse(txtWidth.Text));
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("登録データが正しくありません\n" + ex.Message.ToString(), "バインドエラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
             }
             else
             {

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using ConvoyLib;
 using OCIProgram;
@@ -23,6 +25,24 @@ namespace OCIProgram.Tests
             Ctl<TextBox>(frm, "txtBindName").Text = name;
             Ctl<ComboBox>(frm, "cboValueType").SelectedIndex = type;
             return frm;
+        }
+
+        /// <summary>Runs the action and closes the message box it shows; returns the box's caption.</summary>
+        static string CloseMessageBox(Action wAction)
+        {
+            string wCaption = null;
+            Timer wTimer = new Timer { Interval = 200 };
+            wTimer.Tick += (s, e) =>
+            {
+                Form wBox = Application.OpenForms[Application.OpenForms.Count - 1];
+                wCaption = wBox.Text;
+                wTimer.Stop();
+                wBox.Close();
+            };
+            wTimer.Start();
+            wAction();
+            wTimer.Dispose();
+            return wCaption;
         }
 
         static DialogResult Add(BindCtrl wBind, string name, int type, string value, bool toUser = false, bool array = false)
@@ -91,6 +111,14 @@ namespace OCIProgram.Tests
             BindCtrl wBind = new BindCtrl();
             IBindCtrl wCtrl = wBind;
 
+            using (frmBindEdit frm = OpenEdit(wBind, "A0", 0))
+            {
+                Ctl<CheckBox>(frm, "chkArray").Checked = true;
+                Ctl<TextBox>(frm, "txtValue").Text = "abc";
+                Assert.Equal("バインドエラー", CloseMessageBox(() => Ctl<Button>(frm, "btnClose").PerformClick()));
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(0, wCtrl.BindCount);
             Add(wBind, "A1", 0, "3", array: true);
 
             Assert.Equal(1, wCtrl.ArrayCount);
@@ -146,6 +174,18 @@ namespace OCIProgram.Tests
                 Assert.Equal(-1, wNull);
                 EditCell(grd, 2, 0, "あいう");
                 Assert.Equal("あいう", wCtrl.GetStringByName("S1", 0));
+
+                // Leaving a CLOB cell unchanged keeps the text behind its marker.
+                wCtrl.SetStrArrayValueByName("C1", 1, "本文");
+                EditCell(grd, 1, 1, "CLOB");
+                Assert.Equal("本文", wCtrl.GetStringByName("C1", 1));
+
+                // A header click doesn't reorder the rows, so row 0 stays element 0.
+                EditCell(grd, 0, 0, "7");
+                EditCell(grd, 0, 1, "3");
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grd,
+                    new object[] { new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                Assert.Equal("7", grd[0, 0].Value);
             }
         }
 
@@ -158,6 +198,12 @@ namespace OCIProgram.Tests
             {
                 frm.Show();
                 Ctl<RadioButton>(frm, "rbReturn").Checked = true;
+                Assert.Equal(0, Ctl<DataGridView>(frm, "grdBindArray").ColumnCount);
+
+                // A radio change while the grid fills rebuilds it; the outer fill stops.
+                Ctl<RadioButton>(frm, "rbBind").Checked = true;
+                frm.BeginInvoke((Action)(() => Ctl<RadioButton>(frm, "rbReturn").Checked = true));
+                frm.MakeGrid();
                 Assert.Equal(0, Ctl<DataGridView>(frm, "grdBindArray").ColumnCount);
             }
 

@@ -53,7 +53,7 @@ namespace OCIProgram
                 FLDMD fldmd = (FLDMD)(cboValueType.SelectedIndex + 1);
                 try
                 {
-                    ((IBindCtrl)myBind).AddArrayBind(txtBindName.Text, (int)fldmd, txtValue.Text == "" ? (uint)0 : uint.Parse(txtValue.Text), txtWidth.Text == "" ? 0 : int.Parse(txtWidth.Text));
+                    ((IBindCtrl)myBind).AddArrayBind(txtBindName.Text, (int)fldmd, txtValue.Text == "" ? 0 : uint.Parse(txtValue.Text), txtWidth.Text == "" ? 0 : int.Parse(txtWidth.Text));
                 }
                 catch (Exception ex)
                 {
@@ -123,8 +123,6 @@ namespace OCIProgram
                                 ((IBindCtrl)myBind).AddBinBind(txtBindName.Text, (int)wDir, "", txtWidth.Text == "" ? 0 : uint.Parse(txtWidth.Text));
                             else
                             {
-                                object myObj;
-                                uint myLen;
                                 //  10/24  byte型の配列を渡さないといけない。
                                 var sjisEnc = Encoding.GetEncoding("shift-jis");
                                 // The binary bind takes a byte array whose length is the byte
@@ -132,10 +130,7 @@ namespace OCIProgram
                                 // example, two full-width characters give 4 bytes.
                                 byte[] b = sjisEnc.GetBytes(txtValue.Text);
 
-                                myLen = (uint)b.Length;
-                                myObj = b;
-
-                                ((IBindCtrl)myBind).AddBinBind(txtBindName.Text, (int)wDir, myObj, myLen);
+                                ((IBindCtrl)myBind).AddBinBind(txtBindName.Text, (int)wDir, b, (uint)b.Length);
                             }
                         }
                         catch (Exception ex)

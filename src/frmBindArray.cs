@@ -71,8 +71,8 @@ namespace OCIProgram
                 // Input columns take only TO_DB binds that have elements; return columns take
                 // every TO_USER bind. The number matched must equal my_count, or the arrays below
                 // will overflow or leave null columns.
-                if ((rbBind.Checked && ((IBindCtrl)myBind).GetBindDir(i) == 0 && ((IBindCtrl)myBind).GetBindElementCount(i)>0) ||
-                     (rbReturn.Checked && ((IBindCtrl)myBind).GetBindDir(i) == 1))
+                if ((rbBind.Checked && ((IBindCtrl)myBind).GetBindDir(i) == (int)DIR.TO_DB && ((IBindCtrl)myBind).GetBindElementCount(i)>0) ||
+                     (rbReturn.Checked && ((IBindCtrl)myBind).GetBindDir(i) == (int)DIR.TO_USER))
                 {
                     atColNames[wCount] = ((IBindCtrl)myBind).GetBindName(i);
                     newCol[wCount] = new DataGridViewTextBoxColumn();
